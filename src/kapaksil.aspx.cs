@@ -51,6 +51,7 @@ namespace adminpanel
             ds3.DeleteParameters.Add("p1", Label3.Text);
             ds3.Delete();
             //kapak fotoğrafını silen kod
+            if (Label3.Text != "varsayilan.png")
             System.IO.File.Delete(MapPath("../projefoto/" + Label3.Text));//burda data tablodaki sütunun ismine göre aşağıya yazmak gerekiyor
 
             Response.Redirect("kapakresimmodul.aspx?");

@@ -143,7 +143,7 @@ namespace adminpanel.yoneticipaneli
 
             //resim upload ile alır 
 
-            var files = FileUpload1.PostedFiles;
+            var files = Request.Files;
             //multiple upload için döngü
             for (int i = 0; i < files.Count; i++)
             {
@@ -152,7 +152,7 @@ namespace adminpanel.yoneticipaneli
                 resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + "_" + i.ToString() + uzanti;
 
                 Resim r = new Resim();
-                r.Kaydet(FileUpload1.PostedFiles[i], 1920, 1020, Server.MapPath("../projeresim/" + resimadi), "");
+                r.Kaydet(files[i], 1920, 1020, Server.MapPath("../projeresim/" + resimadi), "");
 
                 var ds = Baglan.Ekle("INSERT INTO projeresim (id,katid,resyol,ad,menuid,bilgi,engad,engbilgi) VALUES (@p1, @p2, @p3, @p4, @p5, @p6,@p7,@p8)");
                 ds.InsertParameters.Add("p1", Label5.Text);

@@ -1,0 +1,13 @@
+<%@ Page Language="C#" AutoEventWireup="true" Inherits="adminpanel.yoneticipaneli.kullanicisil" %>
+<!DOCTYPE html>
+<html>
+<head><meta charset="utf-8" /><title>Kullanıcı Sil</title>
+<script>function AdreseGit(adres) { alert('Kullanıcı Silindi.'); location.href = adres; }</script>
+</head>
+<body>
+<form id="form1" runat="server">
+<asp:Literal ID="ltrmesaj" runat="server" />
+<asp:Label ID="Label1" runat="server" />
+</form>
+</body>
+</html>
