@@ -95,14 +95,17 @@ static class Yardim
 
     public static string Yeni(string on) => on + Guid.NewGuid().ToString("N")[..8];
 
-    // Runs SQL on the site's database as root, through the mysql client; returns the first value.
-    public static string Vt(string sql)
+    // Runs SQL on the site's database as root, through the mysql client; returns the first value of the first row.
+    public static string Vt(string sql) => VtSatir(sql).Split('\t')[0];
+
+    // The first row, its values joined by tabs.
+    public static string VtSatir(string sql)
     {
         var p = Process.Start(new ProcessStartInfo("mysql", new[] { "-uroot", "-N", "-B", "adminpanel", "-e", sql }) { RedirectStandardOutput = true, RedirectStandardError = true });
         var cikti = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
         Assert.True(p.ExitCode == 0, p.StandardError.ReadToEnd());
-        return cikti.Split('\n')[0].Split('\t')[0];
+        return cikti.Split('\n')[0];
     }
 
     // A plain grey PNG of the given size.
@@ -111,8 +114,8 @@ static class Yardim
         var ham = new MemoryStream();
         using (var z = new ZLibStream(ham, CompressionLevel.Fastest, true))
             for (int y = 0; y < yukseklik; y++) { z.WriteByte(0); z.Write(Enumerable.Repeat((byte)128, genislik * 3).ToArray()); }
-        var png = new MemoryStream(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
-        png.Position = 8;
+        var png = new MemoryStream();
+        png.Write(new byte[] { 137, 80, 78, 71, 13, 10, 26, 10 });
         void Parca(string tur, byte[] veri)
         {
             var tv = Encoding.ASCII.GetBytes(tur).Concat(veri).ToArray();
