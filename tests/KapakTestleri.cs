@@ -2,17 +2,10 @@ using Xunit;
 
 public class KapakTestleri
 {
-    static string Menu(int kid)
-    {
-        var mad = Yardim.Yeni("m");
-        Yardim.Vt($"insert into menu (kid, menuad, mad, yol, engmad) values ({kid}, 'Projeler', '{mad}', 'varsayilan.png', 'eng{mad}')");
-        return Yardim.Vt($"select menuid from menu where mad='{mad}'");
-    }
-
     [Fact]
     public void KapakResimliVeResimsizEklenirMenusundeListelenir()
     {
-        var menu = Menu(1);
+        var menu = Yardim.Menu(1);
         var t = Tarayici.Giris();
         t.Git("yoneticipaneli/kapakresimmodul.aspx");
         t.Gonder(new() { ["Button3"] = "Yeni Kapak Ekle" });
@@ -42,7 +35,7 @@ public class KapakTestleri
     [Fact]
     public void KapakDetayResimleriBilgisiVeFotografiylaSilinir()
     {
-        var menu = Menu(2);
+        var menu = Yardim.Menu(2);
         var kapak = Yardim.Yeni("kapak") + ".png";
         File.WriteAllBytes(Path.Combine(Yardim.Kok, "projefoto", kapak), Yardim.Png(4, 4));
         Yardim.Vt($"insert into proje (katid, ad, resyol, menuid) values (2, 'silinecek', '{kapak}', {menu})");

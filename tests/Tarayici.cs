@@ -48,9 +48,9 @@ sealed class Tarayici
             if (Oz("name") == null || tur is "submit" or "file" || (tur == "checkbox" && Oz("checked") == null)) continue;
             alanlar[Oz("name")] = Oz("value") ?? (tur == "checkbox" ? "on" : "");
         }
-        foreach (Match m in Regex.Matches(Sayfa, "<textarea name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+        foreach (Match m in Regex.Matches(Sayfa, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
             alanlar[m.Groups[1].Value] = WebUtility.HtmlDecode(m.Groups[2].Value.TrimStart('\r', '\n'));
-        foreach (Match m in Regex.Matches(Sayfa, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+        foreach (Match m in Regex.Matches(Sayfa, "<select [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
         {
             var secenek = Regex.Match(m.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
             if (!secenek.Success) secenek = Regex.Match(m.Groups[2].Value, "<option value=\"([^\"]*)\"");
@@ -106,6 +106,14 @@ static class Yardim
         p.WaitForExit();
         Assert.True(p.ExitCode == 0, p.StandardError.ReadToEnd());
         return cikti.Split('\n')[0];
+    }
+
+    // A menu row of category `kid`; returns its menuid.
+    public static string Menu(int kid)
+    {
+        var mad = Yeni("m");
+        Vt($"insert into menu (kid, menuad, mad, yol, engmad) values ({kid}, 'Projeler', '{mad}', 'varsayilan.png', 'eng{mad}')");
+        return Vt($"select menuid from menu where mad='{mad}'");
     }
 
     // A plain grey PNG of the given size.
