@@ -3,6 +3,7 @@
 cd "$(dirname "$0")"
 ./start.sh & site=$!
 for i in $(seq 120); do
+  kill -0 $site 2>/dev/null || break
   (exec 3<>/dev/tcp/127.0.0.1/8080) 2>/dev/null && (exec 3<>/dev/tcp/127.0.0.1/9000) 2>/dev/null && break
   sleep 1
 done

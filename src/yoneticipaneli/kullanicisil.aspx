@@ -7,6 +7,7 @@
 <body>
 <form id="form1" runat="server">
 <asp:Literal ID="ltrmesaj" runat="server" />
+<p><a href="admindefault.aspx">Yönetim Paneli</a></p>
 <asp:Label ID="Label1" runat="server" />
 </form>
 </body>

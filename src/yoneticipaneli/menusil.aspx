@@ -10,6 +10,7 @@ function AdreseGit2(adres) { alert('Bu menüye ait kapak resimleri var, menü si
 <body>
 <form id="form1" runat="server">
 <asp:Literal ID="ltrmesaj" runat="server" />
+<p><a href="admindefault.aspx">Yönetim Paneli</a></p>
 <asp:Label ID="Label1" runat="server" /> <asp:Label ID="Label2" runat="server" /> <asp:Label ID="Label3" runat="server" />
 </form>
 </body>
