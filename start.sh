@@ -10,6 +10,7 @@ if ! mysqladmin ping >/dev/null 2>&1; then
 fi
 mysql -uroot < db/schema.sql
 calisma=$(mktemp -d)
+chmod 755 "$calisma"  # nginx workers (nobody) keep large uploads in its body/ folder
 (cd src && exec fastcgi-mono-server4 /applications=/:. /socket=tcp:127.0.0.1:9000) &
 mono=$!
 nginx -p "$calisma/" -c "$PWD/nginx.conf" -g "daemon off;" &
