@@ -12,7 +12,7 @@ namespace adminpanel
         protected void Page_Load(object sender, EventArgs e)
         {
             //eğer sitede oturum veriliyorsa 
-            if (Session["oturum"] == "adminpanel@@@***2024")
+            if (Session["oturum"] == "adminpanel@@@***2024" && Request.QueryString.Get("jeton") == (string)Session["jeton"])
             {
 
                 string deger = Request.QueryString.Get("urunNo");
@@ -21,7 +21,7 @@ namespace adminpanel
                 ds.DeleteParameters.Add("p1", deger);
                 ds.Delete();
                 //dosya sil
-                System.IO.File.Delete(MapPath("../projeresim/" + deger));
+                System.IO.File.Delete(MapPath("../projeresim/" + System.IO.Path.GetFileName(deger)));
                 ltrmesaj.Text = "<script>AdreseGit('detaymodul.aspx');</script>";
             }
             else

@@ -11,13 +11,13 @@ namespace adminpanel
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            if (Session["oturum"] != "adminpanel@@@***2024")
+            if (Session["oturum"] != "adminpanel@@@***2024" || Request.QueryString.Get("jeton") != (string)Session["jeton"])
             {
                 Response.Redirect("~/yoneticigirisi.aspx");
                 return;
             }
             Label2.Text = Request.QueryString.Get("urunNo");
-            Label3.Text = Request.QueryString.Get("urunNo2");
+            Label3.Text = System.IO.Path.GetFileName(Request.QueryString.Get("urunNo2"));
             Label4.Text = Request.QueryString.Get("urunNo3");
             //sayı saydıran kod
             var ds1 = Baglan.Sec("SELECT COUNT(id) FROM projeresim where id=@p1");

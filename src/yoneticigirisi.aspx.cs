@@ -67,6 +67,7 @@ namespace adminpanel
                 //sessionu aktif etme ve cerezdeki değerleri sessiondaki parantezlere verme 
                 Session["oturum"] = "adminpanel@@@***2024"; //oturum sessiona aktardım 
                 Session["kadi"] = cerezKadi; //cerezden gelen kullanıcı adı 
+                Session["jeton"] = Guid.NewGuid().ToString("N"); //silme bağlantılarının jetonu
                 Response.Redirect("yoneticipaneli/admindefault.aspx");
             }
         }//orasındaki kodlar yüklenirken oluyor
@@ -91,6 +92,7 @@ namespace adminpanel
             {
                 Session["oturum"] = "adminpanel@@@***2024"; //oturum sessiona aktardım 
                 Session["kadi"] = kullanici;
+                Session["jeton"] = Guid.NewGuid().ToString("N"); //silme bağlantılarının jetonu
                 //ckbhatirla tıklandıysa cerezi aktif et 
                 if (ckbHatirla.Checked)
                 {

@@ -52,7 +52,7 @@ public class DetayTestleri
         Assert.Equal("1", Yardim.Vt($"select count(*) from projeresim where id={id}"));
         Assert.False(File.Exists(Resim(yollar[0])));
 
-        t.Git("yoneticipaneli/detayresimsil.aspx?urunNo=" + yollar[1]);
+        t.Tikla("detayresimsil.aspx?urunNo=" + yollar[1]);
         Assert.Contains("<script>AdreseGit('detaymodul.aspx');</script>", t.Sayfa);
         Assert.Equal("0", Yardim.Vt($"select count(*) from projeresim where id={id}"));
         Assert.False(File.Exists(Resim(yollar[1])));
@@ -69,11 +69,21 @@ public class DetayTestleri
         var t = Tarayici.Giris();
         t.Git("yoneticipaneli/detayresimduzenle.aspx?urunNo=" + sayac);
         Assert.Contains("value=\"eski\"", t.Sayfa);
+        // A file that is not an image fails the save (an error page) and keeps the old photo.
+        Assert.Throws<Xunit.Sdk.TrueException>(() => t.Gonder(new() { ["Button3"] = "Kaydet" }, ("FileUpload1", "bozuk.png", "resim değil"u8.ToArray())));
+        Assert.Equal(eski, Yardim.Vt($"select resyol from projeresim where sayac={sayac}"));
+        Assert.True(File.Exists(Resim(eski)));
+
+        t.Git("yoneticipaneli/detayresimduzenle.aspx?urunNo=" + sayac);
         t.Gonder(new() { ["TextBox1"] = "yeni", ["TextBox2"] = "new", ["Button3"] = "Kaydet" }, ("FileUpload1", "y.png", Yardim.Png(30, 10)));
         Assert.Equal("/yoneticipaneli/detaymodul.aspx", t.Yol);
         var satir = Yardim.VtSatir($"select resyol, bilgi, engbilgi from projeresim where sayac={sayac}").Split('\t');
         Assert.Equal(new[] { "yeni", "new" }, satir[1..]);
         Assert.False(File.Exists(Resim(eski)));
         Assert.Equal(30, Yardim.Genislik(Resim(satir[0])));
+
+        t.Git("yoneticipaneli/detayresimduzenle.aspx?urunNo=" + sayac);
+        t.Gonder(new() { ["Button3"] = "Kaydet" }, ("FileUpload1", "c.bmp", Yardim.Bmp(20, 10)));
+        Assert.True(File.Exists(Resim(Yardim.Vt($"select resyol from projeresim where sayac={sayac}"))));
     }
 }

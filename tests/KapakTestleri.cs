@@ -49,7 +49,9 @@ public class KapakTestleri
         Yardim.Vt($"insert into projebilgi (id, bilgi, menuid) values ({id}, 'metin', {menu})");
 
         var t = Tarayici.Giris();
-        t.Git($"yoneticipaneli/kapaksil.aspx?urunNo={id}&urunNo2={kapak}&urunNo3={menu}");
+        t.Git("yoneticipaneli/kapakresimmodul.aspx");
+        t.Sec("DropDownList1", menu);
+        t.Tikla($"kapaksil.aspx?urunNo={id}&");
         Assert.Equal("/yoneticipaneli/kapakresimmodul.aspx", t.Yol);
         Assert.Equal("0\t0\t0", Yardim.VtSatir($"select (select count(*) from proje where id={id}), (select count(*) from projeresim where id={id}), (select count(*) from projebilgi where id={id})"));
         Assert.False(File.Exists(Path.Combine(Yardim.Kok, "projefoto", kapak)));

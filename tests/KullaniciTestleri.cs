@@ -27,7 +27,7 @@ public class KullaniciTestleri
         Assert.Equal("/yoneticipaneli/admindefault.aspx", Tarayici.Giris(yeniAd, "s2").Yol);
         Assert.Equal("/yoneticigirisi.aspx", Tarayici.Giris(ad, "s1").Yol);
 
-        t.Git("yoneticipaneli/kullanicisil.aspx?urunNo=" + no);
+        t.Tikla($"kullanicisil.aspx?urunNo={no}&");
         Assert.Contains("<script>AdreseGit('kullanicimodul.aspx');</script>", t.Sayfa);
         Assert.Contains("function AdreseGit(adres)", t.Sayfa);
         t.Git("yoneticipaneli/kullanicimodul.aspx");

@@ -54,6 +54,12 @@ public class MenuTestleri
 
         t.Git("yoneticipaneli/menuduzenle.aspx?urunNo2=" + no);
         Assert.Contains("value=\"" + ad + "\"", t.Sayfa);
+        // A file that is not an image fails the save (an error page) and keeps the old photo.
+        Assert.Throws<Xunit.Sdk.TrueException>(() => t.Gonder(new() { ["Button3"] = "Kaydet" }, ("FileUpload1", "bozuk.png", "resim değil"u8.ToArray())));
+        Assert.Equal(eski, Yardim.Vt($"select yol from menu where menuid={no}"));
+        Assert.True(File.Exists(Foto(eski)));
+
+        t.Git("yoneticipaneli/menuduzenle.aspx?urunNo2=" + no);
         t.Sec("DropDownList1", "Hakkımızda");
         var yeniAd = Yardim.Yeni("d");
         t.Gonder(new() { ["TextBox1"] = yeniAd, ["TextBox6"] = "About", ["Button3"] = "Kaydet" }, ("FileUpload1", "b.png", Yardim.Png(30, 20)));
@@ -63,6 +69,10 @@ public class MenuTestleri
         var yeni = Yardim.Vt($"select yol from menu where menuid={no}");
         Assert.False(File.Exists(Foto(eski)));
         Assert.Equal(30, Yardim.Genislik(Foto(yeni)));
+
+        t.Git("yoneticipaneli/menuduzenle.aspx?urunNo2=" + no);
+        t.Gonder(new() { ["Button3"] = "Kaydet" }, ("FileUpload1", "c.bmp", Yardim.Bmp(20, 10)));
+        Assert.True(File.Exists(Foto(Yardim.Vt($"select yol from menu where menuid={no}"))));
     }
 
     [Fact]
@@ -75,12 +85,13 @@ public class MenuTestleri
         var yol = Yardim.Vt($"select yol from menu where menuid={no}");
 
         Yardim.Vt($"insert into proje (katid, ad, menuid, resyol) values (1, 'kapak', {no}, 'varsayilan.png')");
-        t.Git($"yoneticipaneli/menusil.aspx?urunNo={no}&urunNo2={yol}");
+        t.Tikla($"menusil.aspx?urunNo={no}&");
         Assert.Contains("<script>AdreseGit2('menumodul.aspx');</script>", t.Sayfa);
         Assert.Equal("1", Yardim.Vt($"select count(*) from menu where menuid={no}"));
 
         Yardim.Vt($"delete from proje where menuid={no}");
-        t.Git($"yoneticipaneli/menusil.aspx?urunNo={no}&urunNo2={yol}");
+        t = Kategori("Projeler");
+        t.Tikla($"menusil.aspx?urunNo={no}&");
         Assert.Contains("<script>AdreseGit('menumodul.aspx');</script>", t.Sayfa);
         Assert.Equal("0", Yardim.Vt($"select count(*) from menu where menuid={no}"));
         Assert.False(File.Exists(Foto(yol)));

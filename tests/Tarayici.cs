@@ -68,12 +68,20 @@ sealed class Tarayici
             {
                 var icerik = new ByteArrayContent(d.veri);
                 icerik.Headers.ContentDisposition = new ContentDispositionHeaderValue("form-data") { Name = "\"" + d.ad + "\"", FileName = "\"" + d.dosya + "\"" };
-                icerik.Headers.ContentType = new MediaTypeHeaderValue(d.dosya == "" ? "application/octet-stream" : "image/png");
+                icerik.Headers.ContentType = new MediaTypeHeaderValue(d.dosya == "" ? "application/octet-stream" : "image/" + Path.GetExtension(d.dosya).TrimStart('.'));
                 form.Add(icerik);
             }
         }
         var eylem = WebUtility.HtmlDecode(Regex.Match(Sayfa, "<form [^>]*action=\"([^\"]*)\"").Groups[1].Value);
         return Oku(http.PostAsync(new Uri(Adres, eylem), form).Result);
+    }
+
+    // Follows the page's link whose address starts with `adres`.
+    public string Tikla(string adres)
+    {
+        var m = Regex.Match(Sayfa, "href='(" + Regex.Escape(WebUtility.HtmlEncode(adres)) + "[^']*)'");
+        Assert.True(m.Success, adres + " is not on " + Yol);
+        return Git(new Uri(Adres, WebUtility.HtmlDecode(m.Groups[1].Value)).ToString());
     }
 
     // An AutoPostBack control's change, as the page's __doPostBack sends it.
@@ -142,6 +150,16 @@ static class Yardim
         Parca("IDAT", ham.ToArray());
         Parca("IEND", Array.Empty<byte>());
         return png.ToArray();
+    }
+
+    // A black 24-bit BMP of the given size.
+    public static byte[] Bmp(int genislik, int yukseklik)
+    {
+        var b = new byte[54 + (genislik * 3 + 3) / 4 * 4 * yukseklik];
+        b[0] = (byte)'B'; b[1] = (byte)'M'; b[26] = 1; b[28] = 24;
+        foreach (var (yer, deger) in new[] { (2, b.Length), (10, 54), (14, 40), (18, genislik), (22, yukseklik) })
+            BinaryPrimitives.WriteInt32LittleEndian(b.AsSpan(yer), deger);
+        return b;
     }
 
     // The width of a PNG file that the site stored.

@@ -28,7 +28,7 @@ Kapak: <asp:DropDownList ID="DropDownList2" runat="server" AutoPostBack="true" O
   <tr><td><img src='../projeresim/<%# Eval("resyol") %>' width="100" alt="" /></td><td><%# Eval("bilgi") %></td><td><%# Eval("engbilgi") %></td>
   <td><asp:LinkButton ID="LinkButton1" runat="server" CommandName="Delete" CommandArgument='<%# Eval("resyol") + "," + Eval("sayac") %>' Text="Sil" /></td>
   <td><a href='detayresimduzenle.aspx?urunNo=<%# Eval("sayac") %>'>Düzenle</a></td>
-  <td><a href='detayresimsil.aspx?urunNo=<%# Eval("resyol") %>'>Kaldır</a></td></tr>
+  <td><a href='detayresimsil.aspx?urunNo=<%# Eval("resyol") %>&amp;jeton=<%# Session["jeton"] %>'>Kaldır</a></td></tr>
 </ItemTemplate></asp:Repeater>
 </table>
 </form>

@@ -60,7 +60,7 @@ namespace adminpanel.yoneticipaneli
 
             try
             {
-                Int32 id = Convert.ToInt16(Label5.Text);
+                Int32 id = Convert.ToInt32(Label5.Text);
                 var ds2 = Baglan.Sec("select * from projeresim where id=" + id);
                 rptUrunler.DataSource = (ds2);
                 rptUrunler.DataBind();
@@ -149,7 +149,7 @@ namespace adminpanel.yoneticipaneli
             {
                 string dosyaadi = Path.GetFileName(FileUpload1.PostedFile.FileName);
                 string uzanti = Path.GetExtension(files[i].FileName);
-                resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + "_" + i.ToString() + uzanti;
+                resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + "_" + i.ToString() + uzanti;
 
                 Resim r = new Resim();
                 r.Kaydet(files[i], 1920, 1020, Server.MapPath("../projeresim/" + resimadi), "");
@@ -172,7 +172,7 @@ namespace adminpanel.yoneticipaneli
         {
             Label6.Text = "";
             Label2.Text = DropDownList1.SelectedValue.ToString();//.ToString() o anda seçili olanı yakalamasını sağlıyor
-            Int32 deger = Convert.ToInt16(Label2.Text);
+            Int32 deger = Convert.ToInt32(Label2.Text);
 
             var ds = Baglan.Sec("select * from proje where menuid=" + deger);
             DropDownList2.DataSource = (ds);
@@ -264,10 +264,17 @@ namespace adminpanel.yoneticipaneli
                         hedefBoyut.Height = (int)(genislik / yaratio);
 
                     }
+                    if (hedefBoyut.Height > yukseklik && yukseklik > 0)//yukseklik 0 dan büyükse
+                    {
+                        hedefBoyut.Height = yukseklik;
+                        hedefBoyut.Width = (int)(yukseklik * yaratio);
+                    }
 
 
                     //resmi yeniden oluştur ve kaydet
-                    orjinalResim = new Bitmap(orjinalResim, hedefBoyut);
+                    System.Drawing.Bitmap eskiResim = orjinalResim;
+                    orjinalResim = new Bitmap(eskiResim, hedefBoyut);
+                    eskiResim.Dispose();
 
                 }
 
@@ -287,6 +294,7 @@ namespace adminpanel.yoneticipaneli
                     graf.RotateTransform(egim);
                     StringFormat frm = new StringFormat();
                     graf.DrawString(watermark, fnt, brs, rect, frm);//logoyu belirtilen yerlere çizme(boya da diyebiliriz)
+                    graf.Dispose(); brs.Dispose(); fnt.Dispose(); frm.Dispose();
 
                 }
 
@@ -303,6 +311,10 @@ namespace adminpanel.yoneticipaneli
                 else if (Dosya.ContentType == "image/png" || Dosya.ContentType == "image/x-png")
                 {
                     orjinalResim.Save(yol, System.Drawing.Imaging.ImageFormat.Png);//png
+                }
+                else
+                {
+                    orjinalResim.Save(yol, orjinalResim.RawFormat);//diğer biçimler kendi biçimiyle (boyutlandırıldıysa png)
                 }
                 orjinalResim.Dispose();
             }

@@ -63,13 +63,13 @@ namespace adminpanel.yoneticipaneli
             {
                 string dosyaadi = System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName);
                 string uzanti = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
-                resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + uzanti;
-
-                //eski resim silme kodu
-                System.IO.File.Delete(MapPath("../projeresim/" + Label5.Text));
+                resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + uzanti;
 
                 detayresimduzenle.Resim r = new Resim();
                 r.Kaydet(FileUpload1.PostedFile, 1920, 1020, Server.MapPath("../projeresim/" + resimadi), "");
+
+                //eski resim silme kodu
+                System.IO.File.Delete(MapPath("../projeresim/" + Label5.Text));
 
                 //parametreler
                 //burda vereceğim değerler veri tabanına database doğru gitsin. 
@@ -120,7 +120,9 @@ namespace adminpanel.yoneticipaneli
                         hedefBoyut.Width = (int)(yukseklik * yaratio);
                     }
                     //resmi yeniden oluştur ve kaydet
-                    orjinalResim = new Bitmap(orjinalResim, hedefBoyut);
+                    System.Drawing.Bitmap eskiResim = orjinalResim;
+                    orjinalResim = new Bitmap(eskiResim, hedefBoyut);
+                    eskiResim.Dispose();
                 }
                 //yukarıda orijinal resmi boyutlandırmıştık şimdi ise üzerine logo yazdık
                 if (!String.IsNullOrEmpty(watermark))//eğer string boş değilse
@@ -137,6 +139,7 @@ namespace adminpanel.yoneticipaneli
                     graf.RotateTransform(egim);
                     StringFormat frm = new StringFormat();
                     graf.DrawString(watermark, fnt, brs, rect, frm);//logoyu belirtilen yerlere çizme(boya da diyebiliriz)
+                    graf.Dispose(); brs.Dispose(); fnt.Dispose(); frm.Dispose();
 
                 }
 
@@ -153,6 +156,10 @@ namespace adminpanel.yoneticipaneli
                 else if (Dosya.ContentType == "image/png" || Dosya.ContentType == "image/x-png")
                 {
                     orjinalResim.Save(yol, System.Drawing.Imaging.ImageFormat.Png);//png
+                }
+                else
+                {
+                    orjinalResim.Save(yol, orjinalResim.RawFormat);//diğer biçimler kendi biçimiyle (boyutlandırıldıysa png)
                 }
                 orjinalResim.Dispose();
             }

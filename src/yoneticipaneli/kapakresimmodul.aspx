@@ -15,7 +15,7 @@
 <table>
 <asp:Repeater ID="rptUrunler" runat="server"><ItemTemplate>
   <tr><td><img src='../projefoto/<%# Eval("resyol") %>' width="100" alt="" /></td><td><%# Eval("ad") %></td>
-  <td><a href='kapaksil.aspx?urunNo=<%# Eval("id") %>&amp;urunNo2=<%# Eval("resyol") %>&amp;urunNo3=<%# Eval("menuid") %>'>Sil</a></td></tr>
+  <td><a href='kapaksil.aspx?urunNo=<%# Eval("id") %>&amp;urunNo2=<%# Eval("resyol") %>&amp;urunNo3=<%# Eval("menuid") %>&amp;jeton=<%# Session["jeton"] %>'>Sil</a></td></tr>
 </ItemTemplate></asp:Repeater>
 </table>
 </form>

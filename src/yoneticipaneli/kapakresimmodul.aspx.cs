@@ -45,7 +45,7 @@ public partial class kapakresimmodul : System.Web.UI.Page
     {
     Label2.Text = DropDownList1.SelectedValue.ToString();
     Label3.Text = "";
-    int f1 = Convert.ToInt16(DropDownList1.SelectedValue);
+    int f1 = Convert.ToInt32(DropDownList1.SelectedValue);
     SqlDataSource q1;
     q1 = Baglan.Sec("select * from proje where menuid=@p1");
     q1.SelectParameters.Add("p1", f1.ToString());

@@ -11,7 +11,7 @@
 <asp:Repeater ID="rptUrunler" runat="server"><ItemTemplate>
   <tr><td><%# Eval("k_adi") %></td>
   <td><a href='kullaniciduzenle.aspx?urunNo=<%# Eval("k_id") %>'>Düzenle</a></td>
-  <td><a href='kullanicisil.aspx?urunNo=<%# Eval("k_id") %>'>Sil</a></td></tr>
+  <td><a href='kullanicisil.aspx?urunNo=<%# Eval("k_id") %>&amp;jeton=<%# Session["jeton"] %>'>Sil</a></td></tr>
 </ItemTemplate></asp:Repeater>
 </table>
 </form>

@@ -10,7 +10,7 @@ public partial class kullanicisil : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["oturum"] == "adminpanel@@@***2024")
+        if (Session["oturum"] == "adminpanel@@@***2024" && Request.QueryString.Get("jeton") == (string)Session["jeton"])
         {
             string re1 = Request.QueryString.Get("urunNo");
             SqlDataSource q1;

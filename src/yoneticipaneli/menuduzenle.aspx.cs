@@ -31,7 +31,14 @@ public partial class menuduzenle : System.Web.UI.Page
                     NewSize.Width = genislik;
                     NewSize.Height = (int)(genislik / OranlanacakDeger);
                 }
-                BMP = new Bitmap(BMP, NewSize);
+                if (NewSize.Height > yukseklik && yukseklik > 0)
+                {
+                    NewSize.Height = yukseklik;
+                    NewSize.Width = (int)(yukseklik * OranlanacakDeger);
+                }
+                Bitmap EskiBMP = BMP;
+                BMP = new Bitmap(EskiBMP, NewSize);
+                EskiBMP.Dispose();
             }
             if (!string.IsNullOrEmpty(watermark))
             {
@@ -47,6 +54,7 @@ public partial class menuduzenle : System.Web.UI.Page
                 G.RotateTransform(FloatRefBMPGerctYKS1);
                 StringFormat stringFormat = new StringFormat();
                 G.DrawString(watermark, F1, B, R, stringFormat);
+                G.Dispose(); B.Dispose(); F1.Dispose(); stringFormat.Dispose();
             }
             if (Dosya.ContentType == "image/jpeg" || Dosya.ContentType == "image/pjpeg")
             {
@@ -63,6 +71,10 @@ public partial class menuduzenle : System.Web.UI.Page
                     if (Dosya.ContentType == "image/png" || Dosya.ContentType == "image/x-png")
                     {
                         BMP.Save(yol, System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    else
+                    {
+                        BMP.Save(yol, BMP.RawFormat);
                     }
                 }
             }
@@ -142,7 +154,7 @@ public partial class menuduzenle : System.Web.UI.Page
 
             string fileext;
             fileext = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
-            resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + fileext;
+            resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + fileext;
 
            Resim re = new Resim();
 
@@ -160,6 +172,7 @@ public partial class menuduzenle : System.Web.UI.Page
             sql1.UpdateParameters.Add("p3", TextBox1.Text);
             if (FileUpload1.HasFile)
             {
+                re.Kaydet(FileUpload1.PostedFile, 1920, 1080, Server.MapPath("../projefoto/" + resimadi), "");
                 if (TextBox4.Text != "varsayilan.png")
                 {
                     string eskiResim = projefotoYolu(TextBox4.Text);
@@ -168,7 +181,6 @@ public partial class menuduzenle : System.Web.UI.Page
                         File.Delete(eskiResim);
                     }
                 }
-                re.Kaydet(FileUpload1.PostedFile, 1920, 1080, Server.MapPath("../projefoto/" + resimadi), "");
                 sql1.UpdateParameters.Add("p4", resimadi);
             }
             else

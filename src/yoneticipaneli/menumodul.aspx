@@ -24,7 +24,7 @@
 <asp:Repeater ID="rptUrunler" runat="server"><ItemTemplate>
   <tr><td><img src='../projefoto/<%# Eval("yol") %>' width="100" alt="" /></td><td><%# Eval("mad") %></td><td><%# Eval("sira") %></td>
   <td><a href='menuduzenle.aspx?urunNo2=<%# Eval("menuid") %>'>Düzenle</a></td>
-  <td><a href='menusil.aspx?urunNo=<%# Eval("menuid") %>&amp;urunNo2=<%# Eval("yol") %>'>Sil</a></td></tr>
+  <td><a href='menusil.aspx?urunNo=<%# Eval("menuid") %>&amp;urunNo2=<%# Eval("yol") %>&amp;jeton=<%# Session["jeton"] %>'>Sil</a></td></tr>
 </ItemTemplate></asp:Repeater>
 </table>
 </form>

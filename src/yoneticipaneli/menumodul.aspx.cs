@@ -28,7 +28,14 @@ public partial class menumodul : System.Web.UI.Page
                     NewSize.Width = genislik;
                     NewSize.Height = (int)(genislik / OranlanacakDeger);
                 }
-                BMP = new Bitmap(BMP, NewSize);
+                if (NewSize.Height > yukseklik && yukseklik > 0)
+                {
+                    NewSize.Height = yukseklik;
+                    NewSize.Width = (int)(yukseklik * OranlanacakDeger);
+                }
+                Bitmap EskiBMP = BMP;
+                BMP = new Bitmap(EskiBMP, NewSize);
+                EskiBMP.Dispose();
             }
             if (!string.IsNullOrEmpty(watermark))
             {
@@ -44,6 +51,7 @@ public partial class menumodul : System.Web.UI.Page
                 G.RotateTransform(FloatRefBMPGerctYKS1);
                 StringFormat stringFormat = new StringFormat();
                 G.DrawString(watermark, F1, B, R, stringFormat);
+                G.Dispose(); B.Dispose(); F1.Dispose(); stringFormat.Dispose();
             }
             if (Dosya.ContentType == "image/jpeg" || Dosya.ContentType == "image/pjpeg")
             {
@@ -60,6 +68,10 @@ public partial class menumodul : System.Web.UI.Page
                     if (Dosya.ContentType == "image/png" || Dosya.ContentType == "image/x-png")
                     {
                         BMP.Save(yol, System.Drawing.Imaging.ImageFormat.Png);
+                    }
+                    else
+                    {
+                        BMP.Save(yol, BMP.RawFormat);
                     }
                 }
             }
@@ -123,7 +135,7 @@ public partial class menumodul : System.Web.UI.Page
             else
             {
                 fileext = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
-                resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + fileext;
+                resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + fileext;
 
 
 

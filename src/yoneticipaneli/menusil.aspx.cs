@@ -22,15 +22,15 @@ public partial class menusil : System.Web.UI.Page
     }
     protected void Page_Load(object sender, EventArgs e)
     {
-        if (Session["oturum"] != "adminpanel@@@***2024")
+        if (Session["oturum"] != "adminpanel@@@***2024" || Request.QueryString.Get("jeton") != (string)Session["jeton"])
         {
             Response.Redirect("~/yoneticigirisi.aspx");
         }
         else if (!IsPostBack)
         {
 
-            Label2.Text = Request.QueryString.Get("urunNo");
-            Label3.Text = Request.QueryString.Get("urunNo2");
+            Label2.Text = HttpUtility.HtmlEncode(Request.QueryString.Get("urunNo"));
+            Label3.Text = HttpUtility.HtmlEncode(Request.QueryString.Get("urunNo2"));
             SqlDataSource q5 = Baglan.Sec("SELECT COUNT(menuid) FROM proje where menuid=@p1");
             q5.SelectParameters.Add("p1", Label2.Text);
             DataView dv5 = (DataView)q5.Select(DataSourceSelectArguments.Empty);

@@ -46,7 +46,7 @@ public partial class yenikapakekle : System.Web.UI.Page
             else
             {
                 string fileext = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
-                resimadi = DateTime.Now.Day.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Second.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Millisecond.ToString() + fileext;
+                resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + fileext;
                 menumodul.Resim re = new menumodul.Resim();
                 re.Kaydet(FileUpload1.PostedFile, 1366, 768, Server.MapPath("../projefoto/" + resimadi), "");
             }
