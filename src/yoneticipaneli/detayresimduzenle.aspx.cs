@@ -105,11 +105,11 @@ namespace adminpanel.yoneticipaneli
                 if (orjinalResim.Width > genislik || orjinalResim.Height > yukseklik)//orjinal genişlik vs benim tanımladığım parametrelerden büyükse
                 {
                     Size hedefBoyut = new Size(orjinalResim.Width, orjinalResim.Height);
-                    double yaratio = (double)orjinalResim.Width / orjinalResim.Height;//en boy oranı(16/9) ; (double) tipini belirttik ,sadece daha spesifik
+                    double enBoyOrani = (double)orjinalResim.Width / orjinalResim.Height;//en boy oranı(16/9) ; (double) tipini belirttik ,sadece daha spesifik
                     if (orjinalResim.Width > genislik && genislik > 0)//orjinal genişlik benim vermiş olduğum genişlik değerinden büyük ve benim belirlediğim genişlik sıfırdan büyükse
                     {
                         hedefBoyut.Width = genislik;
-                        hedefBoyut.Height = (int)(genislik / yaratio);
+                        hedefBoyut.Height = (int)(genislik / enBoyOrani);
 
                     }
 
@@ -117,7 +117,7 @@ namespace adminpanel.yoneticipaneli
                     if (hedefBoyut.Height > yukseklik && yukseklik > 0)//yukseklik 0 dan büyükse
                     {
                         hedefBoyut.Height = yukseklik;
-                        hedefBoyut.Width = (int)(yukseklik * yaratio);
+                        hedefBoyut.Width = (int)(yukseklik * enBoyOrani);
                     }
                     //resmi yeniden oluştur ve kaydet
                     System.Drawing.Bitmap eskiResim = orjinalResim;
@@ -129,10 +129,10 @@ namespace adminpanel.yoneticipaneli
                 {
                     Graphics graf = Graphics.FromImage(orjinalResim);//graf adıyla image diye yakala(logo için)
                     SolidBrush brs = new SolidBrush(System.Drawing.Color.FromArgb(50, 0, 0, 0));//50 e göre saydam yani 0-50- saydam
-                    double boy = Math.Sqrt((orjinalResim.Width * orjinalResim.Width) + (orjinalResim.Height * orjinalResim.Height));//x*x+y*y den hipotenus bulma
+                    double kosegen = Math.Sqrt((orjinalResim.Width * orjinalResim.Width) + (orjinalResim.Height * orjinalResim.Height));//x*x+y*y den hipotenus bulma
                     Rectangle rect = new Rectangle();
-                    rect.X = (int)(boy / 10);
-                    float font_size = (float)(boy / watermark.Length * 1);//font size
+                    rect.X = (int)(kosegen / 10);
+                    float font_size = (float)(kosegen / watermark.Length * 1);//font size
                     rect.Y = -(int)(font_size / 1.6);
                     Font fnt = new Font("times new roman", font_size, FontStyle.Bold);
                     float egim = (float)(Math.Atan2(orjinalResim.Height, orjinalResim.Width) * 180 / Math.PI);//burda 180 den çarpıp  ve 3.14 e böldük"Math.PI"

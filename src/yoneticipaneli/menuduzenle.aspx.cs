@@ -25,16 +25,16 @@ public partial class menuduzenle : System.Web.UI.Page
             if (BMP.Width > genislik || BMP.Height > yukseklik)
             {
                 Size NewSize = new Size(BMP.Width, BMP.Height);
-                double OranlanacakDeger = ((double)BMP.Width / (double)BMP.Height);
+                double enBoyOrani = (double)BMP.Width / BMP.Height;
                 if (BMP.Width > genislik && genislik > 0)
                 {
                     NewSize.Width = genislik;
-                    NewSize.Height = (int)(genislik / OranlanacakDeger);
+                    NewSize.Height = (int)(genislik / enBoyOrani);
                 }
                 if (NewSize.Height > yukseklik && yukseklik > 0)
                 {
                     NewSize.Height = yukseklik;
-                    NewSize.Width = (int)(yukseklik * OranlanacakDeger);
+                    NewSize.Width = (int)(yukseklik * enBoyOrani);
                 }
                 Bitmap EskiBMP = BMP;
                 BMP = new Bitmap(EskiBMP, NewSize);
@@ -44,14 +44,14 @@ public partial class menuduzenle : System.Web.UI.Page
             {
                 Graphics G = Graphics.FromImage(BMP);
                 SolidBrush B = new SolidBrush(Color.FromArgb(50, 0, 0, 0));
-                double BMPCosDogruDegeri = Math.Sqrt(BMP.Width * BMP.Width + BMP.Height * BMP.Height);
+                double kosegen = Math.Sqrt(BMP.Width * BMP.Width + BMP.Height * BMP.Height);
                 Rectangle R = new Rectangle();
-                R.X = (int)(BMPCosDogruDegeri / 10);
-                float FontSayisi = (float)(BMPCosDogruDegeri / watermark.Length * 1);
+                R.X = (int)(kosegen / 10);
+                float FontSayisi = (float)(kosegen / watermark.Length * 1);
                 R.Y = -(int)(FontSayisi / 1.6);
                 Font F1 = new Font("times new roman", FontSayisi, FontStyle.Bold);
-                float FloatRefBMPGerctYKS1 = (float)(Math.Atan2(BMP.Height, BMP.Width) * 180 / Math.PI);
-                G.RotateTransform(FloatRefBMPGerctYKS1);
+                float egim = (float)(Math.Atan2(BMP.Height, BMP.Width) * 180 / Math.PI);
+                G.RotateTransform(egim);
                 StringFormat stringFormat = new StringFormat();
                 G.DrawString(watermark, F1, B, R, stringFormat);
                 G.Dispose(); B.Dispose(); F1.Dispose(); stringFormat.Dispose();
