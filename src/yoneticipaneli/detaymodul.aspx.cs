@@ -147,7 +147,6 @@ namespace adminpanel.yoneticipaneli
             //multiple upload için döngü
             for (int i = 0; i < files.Count; i++)
             {
-                string dosyaadi = Path.GetFileName(FileUpload1.PostedFile.FileName);
                 string uzanti = Path.GetExtension(files[i].FileName);
                 resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + "_" + i.ToString() + uzanti;
 
@@ -171,7 +170,7 @@ namespace adminpanel.yoneticipaneli
         protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
         {
             Label6.Text = "";
-            Label2.Text = DropDownList1.SelectedValue.ToString();//.ToString() o anda seçili olanı yakalamasını sağlıyor
+            Label2.Text = DropDownList1.SelectedValue;
             Int32 deger = Convert.ToInt32(Label2.Text);
 
             var ds = Baglan.Sec("select * from proje where menuid=" + deger);
@@ -179,7 +178,7 @@ namespace adminpanel.yoneticipaneli
             DropDownList2.DataTextField = "ad";//textboxtaki yazı kısmı
             DropDownList2.DataValueField = "id";//direk yakaladığımız id
             DropDownList2.DataBind();
-            Label5.Text = DropDownList2.SelectedValue.ToString();
+            Label5.Text = DropDownList2.SelectedValue;
             kimlikgetir();
             bilgigetir();
             resimlerigetir();
@@ -242,7 +241,7 @@ namespace adminpanel.yoneticipaneli
         protected void DropDownList2_SelectedIndexChanged(object sender, EventArgs e)
         {
             Label6.Text = "";
-            Label5.Text = DropDownList2.SelectedValue.ToString();
+            Label5.Text = DropDownList2.SelectedValue;
             Label8.Text = DropDownList2.SelectedItem.Text;
             bilgigetir();
             resimlerigetir();

@@ -61,7 +61,6 @@ namespace adminpanel.yoneticipaneli
             //eğer fileupload içinde daki buton tıklandıysa çalışan kod,tıklanmadıysa çalışmayan kod
             if (FileUpload1.HasFile)
             {
-                string dosyaadi = System.IO.Path.GetFileName(FileUpload1.PostedFile.FileName);
                 string uzanti = System.IO.Path.GetExtension(FileUpload1.PostedFile.FileName);
                 resimadi = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year.ToString() + DateTime.Now.Hour.ToString("00") + DateTime.Now.Second.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Millisecond.ToString("000") + uzanti;
 

@@ -9,8 +9,6 @@ using System.Web.UI.HtmlControls;
 namespace adminpanel.yoneticipaneli { 
 public partial class kapakresimmodul : System.Web.UI.Page
 {
-    int a;
-    string id = "";
     protected void Page_Load(object sender, EventArgs e)
     {
 
@@ -43,12 +41,12 @@ public partial class kapakresimmodul : System.Web.UI.Page
     }
     protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
     {
-    Label2.Text = DropDownList1.SelectedValue.ToString();
+    Label2.Text = DropDownList1.SelectedValue;
     Label3.Text = "";
-    int f1 = Convert.ToInt32(DropDownList1.SelectedValue);
+    int menuid = Convert.ToInt32(DropDownList1.SelectedValue);
     SqlDataSource q1;
     q1 = Baglan.Sec("select * from proje where menuid=@p1");
-    q1.SelectParameters.Add("p1", f1.ToString());
+    q1.SelectParameters.Add("p1", menuid.ToString());
     rptUrunler.DataSource = q1;
     rptUrunler.DataBind();
     SqlDataSource q3;

@@ -12,7 +12,6 @@ namespace adminpanel.yoneticipaneli {
 public partial class menuduzenle : System.Web.UI.Page
 {
     string id;
-    string id2;
     string resimadi = "";
     public class Resim
     {
@@ -116,7 +115,6 @@ public partial class menuduzenle : System.Web.UI.Page
         {
 
             id = Request.QueryString.Get("urunNo2");
-            id2 = Request.QueryString.Get("urunNo3");
             SqlDataSource q3;
             q3 = Baglan.Sec("select * from menu where menuid=@p1");
             q3.SelectParameters.Add("p1", id);
